@@ -92,7 +92,9 @@ namespace Simple_EMR
 
         private void frmEncounterType_FormClosed(object sender, FormClosedEventArgs e)
         {
-            if (MdiParent.MdiChildren.Length == 2)
+            // The main menu is the only other child; Mono has already dropped this form from
+            // MdiChildren here, .NET has not.
+            if (Array.FindAll(MdiParent.MdiChildren, c => c != this).Length == 1)
                 ((MainFrm)this.MdiParent).showMM();
         }
     }
