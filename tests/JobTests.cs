@@ -4,7 +4,6 @@ using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
-using Simple_EMR;
 using Simple_EMR.clinic_dbDataSetTableAdapters;
 using Xunit;
 
