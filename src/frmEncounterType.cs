@@ -42,13 +42,13 @@ namespace Simple_EMR
 
                 frmEncounter f = new frmEncounter();
                                 
-                if (rbtnNewEncounter.Checked)
+                // A patient with no encounter yet has nothing to follow up, so gets a new complaint.
+                if (rbtnNewEncounter.Checked && fTableAdapter1.GetLastEncIDForPatient(patient_ID) != null)
                 {
                     f.new_encounter = true;
                     f.new_complaint = false;
 
-                    // Follow-up assumes the patient already has an encounter; its complaint ID is
-                    // taken from the second column of the first row returned.
+                    // The complaint ID is taken from the second column of the first row returned.
                     f.encounter_ID = (int)fTableAdapter1.GetLastEncIDForPatient(patient_ID);
                     // ClearBeforeFill is set, so the F table holds only the rows for this
                     // encounter.
@@ -74,6 +74,7 @@ namespace Simple_EMR
             }
             catch (OleDbException er)
             {
+                Cursor = System.Windows.Forms.Cursors.Default;
                 // Only this exact message is treated as the data folder being offline, and the
                 // program exits only if the user answers OK.
                 if (er.Message == "Disk or network error.")

@@ -118,6 +118,11 @@ namespace Simple_EMR.Tests
                 new object[] { f.patient_ID, f.encounter_ID, f.complaint_ID, f.new_encounter, f.new_complaint });
             Assert.False(menu.Visible);
             Assert.Empty(main.MdiChildren.OfType<frmEncounterType>());
+            f.Close();
+            Application.DoEvents();
+            // Patient 7 has no encounter to follow up, so a new complaint opens.
+            Click(NewEncounter(7), "btnOK");
+            Assert.True(main.MdiChildren.OfType<frmEncounter>().Single().new_complaint);
         }
 
         [Fact]
