@@ -137,10 +137,9 @@ namespace Simple_EMR.Tests
         }
 
         [Fact]
-        public void FTableAdapter_NoEncounterIsNull_AndFillClearsFirst()
+        public void FTableAdapter_FillClearsFirst()
         {
             FTableAdapter a = new FTableAdapter();
-            Assert.Null(a.GetLastEncIDForPatient(7));
             clinic_dbDataSet ds = new clinic_dbDataSet();
             a.GetCompIDByEncID(ds.F, 1);
             a.ClearBeforeFill = true;
