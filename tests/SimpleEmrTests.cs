@@ -13,14 +13,14 @@ using Xunit;
 namespace Simple_EMR.Tests
 {
     /// <summary>
-    /// Each job as the user runs it, from the main window, against a database of its own.
+    /// Each task as the user runs it, from the main window, against a database of its own.
     /// </summary>
-    public class JobTests : IDisposable
+    public class SimpleEmrTests : IDisposable
     {
         private MainFrm main = new MainFrm();
         private frmMainMenu menu;
 
-        public JobTests()
+        public SimpleEmrTests()
         {
             string dir = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
             Directory.CreateDirectory(dir);
